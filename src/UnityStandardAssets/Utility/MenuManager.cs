@@ -364,6 +364,7 @@ namespace UnityStandardAssets.Utility
 
 		public void FreeCoins()
 		{
+			notAvailablePanel.SetActive (true);
 		}
 
 		/// <summary>
