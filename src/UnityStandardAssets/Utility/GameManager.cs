@@ -327,9 +327,11 @@ namespace UnityStandardAssets.Utility
 
 		public void Next()
 		{
-			// This is not capped. After stage 20, CheckStage becomes 21 and the reloaded race
-			// scene enables no stage.
-			MenuManager.CheckStage += 1;
+			// There are twenty stages, so stage 20 stays 20 and is replayed.
+			if (MenuManager.CheckStage < 20)
+			{
+				MenuManager.CheckStage += 1;
+			}
 			// This is reset before Invoke because the delay runs on scaled time. At 0.02 the one
 			// second would take fifty real seconds.
 			Time.timeScale = 1f;
@@ -342,6 +344,8 @@ namespace UnityStandardAssets.Utility
 		{
 			// Same order as Next: normal speed comes first so the one-second delay is real time.
 			Time.timeScale = 1f;
+			// The menu opens on car selection after a race.
+			CheckNext = 1;
 
 			Invoke ("wait", 1f);
 		}
