@@ -268,16 +268,28 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Saves kept in a plain text file, one key=value a line, so that they outlast a run.
+	/// Saves kept in a plain text file, one key=value a line, so that they outlast a run. The file
+	/// is read once and written at each change.
 	/// </summary>
 	public static class PlayerPrefs
 	{
-		public static string file = "saves.txt";
+		static string path = "saves.txt";
+		static Dictionary<string, int> prefs;
+
+		public static string file
+		{
+			get { return path; }
+			set { path = value; prefs = null; }
+		}
 
 		static Dictionary<string, int> Read ()
 		{
-			Dictionary<string, int> prefs = new Dictionary<string, int> ();
-			foreach (string line in File.Exists (file) ? File.ReadAllLines (file) : new string[0])
+			if (prefs != null)
+			{
+				return prefs;
+			}
+			prefs = new Dictionary<string, int> ();
+			foreach (string line in File.Exists (path) ? File.ReadAllLines (path) : new string[0])
 			{
 				string[] pair = line.Split ('=');
 				int value;
@@ -298,9 +310,8 @@ namespace UnityEngine
 
 		public static void SetInt (string key, int value)
 		{
-			Dictionary<string, int> prefs = Read ();
-			prefs [key] = value;
-			File.WriteAllLines (file, prefs.Select (p => p.Key + "=" + p.Value));
+			Read () [key] = value;
+			File.WriteAllLines (path, prefs.Select (p => p.Key + "=" + p.Value));
 		}
 	}
 
