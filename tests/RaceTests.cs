@@ -61,6 +61,10 @@ public class RaceTests : Play
 		Do ("Resume");
 		Assert.Equal (new[] { "GamePanal" }, Shown ("GamePanal", "PausePanal"));
 		Assert.Equal (1f, Time.timeScale);
+
+		// A resume within the second keeps full speed.
+		Do ("Pause", "wait 0.5", "Resume", "wait 1");
+		Assert.Equal (1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -88,8 +92,9 @@ public class RaceTests : Play
 		Assert.Equal (new[] { "Stage4" }, Shown (Numbered ("Stage", 20)));
 
 		MenuManager.CheckStage = 20;
-		Do ("Next", "wait 1.1");
+		Do ("Pause", "wait 0.5", "Next", "wait 1.1");
 		Assert.Equal (new[] { "Stage20" }, Shown (Numbered ("Stage", 20)));
+		Assert.Equal (1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -105,6 +110,11 @@ public class RaceTests : Play
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.Equal (new[] { "CarSelectionPanal", "AllCars" }, Shown ("GamePanal", "CarSelectionPanal", "AllCars"));
 		Assert.Equal (0, GameManager.CheckNext);
+
+		Race ();
+		Do ("Pause", "wait 0.5", "MainMenu", "wait 1.1");
+		Assert.Equal (1, Application.loadedLevel);
+		Assert.Equal (1f, Time.timeScale);
 	}
 
 	[Fact]

@@ -20,7 +20,7 @@ namespace UnityEngine
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static bool quit;
 		internal static int pending = -1;
-		static List<(float due, IEnumerator routine)> routines = new List<(float, IEnumerator)> ();
+		static List<(float due, IEnumerator routine, MonoBehaviour owner, string name)> routines = new List<(float, IEnumerator, MonoBehaviour, string)> ();
 
 		/// <summary>
 		/// Drops the scene's objects, coroutines and invokes, then builds the scene of that index.
@@ -67,11 +67,11 @@ namespace UnityEngine
 					Send (behaviour, "Update");
 				}
 			}
-			List<(float due, IEnumerator routine)> due = routines.FindAll (r => r.due <= Time.time);
+			List<(float due, IEnumerator routine, MonoBehaviour owner, string name)> due = routines.FindAll (r => r.due <= Time.time);
 			routines.RemoveAll (r => r.due <= Time.time);
-			foreach ((float due, IEnumerator routine) r in due)
+			foreach ((float due, IEnumerator routine, MonoBehaviour owner, string name) r in due)
 			{
-				Resume (r.routine);
+				Resume (r.routine, r.owner, r.name);
 			}
 			if (pending >= 0)
 			{
@@ -93,15 +93,23 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Runs the coroutine to its next yield and, unless it has ended, keeps it until its wait
-		/// is over.
+		/// is over. An invoke has no owner, so stopping coroutines leaves it.
 		/// </summary>
-		internal static void Resume (IEnumerator routine)
+		internal static void Resume (IEnumerator routine, MonoBehaviour owner, string name)
 		{
 			if (routine.MoveNext ())
 			{
 				WaitForSeconds wait = routine.Current as WaitForSeconds;
-				routines.Add ((Time.time + (wait == null ? 0 : wait.seconds), routine));
+				routines.Add ((Time.time + (wait == null ? 0 : wait.seconds), routine, owner, name));
 			}
+		}
+
+		/// <summary>
+		/// Drops the owner's coroutines, or those started under that name when one is given.
+		/// </summary>
+		internal static void Stop (MonoBehaviour owner, string name)
+		{
+			routines.RemoveAll (r => r.owner == owner && (name == null || r.name == name));
 		}
 	}
 
@@ -181,7 +189,27 @@ namespace UnityEngine
 		/// </summary>
 		public void StartCoroutine (IEnumerator routine)
 		{
-			Engine.Resume (routine);
+			Engine.Resume (routine, this, null);
+		}
+
+		/// <summary>
+		/// Starts the coroutine method of that name, private ones too, so that StopCoroutine can
+		/// find it by the name.
+		/// </summary>
+		public void StartCoroutine (string methodName)
+		{
+			IEnumerator routine = (IEnumerator) GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null);
+			Engine.Resume (routine, this, methodName);
+		}
+
+		public void StopCoroutine (string methodName)
+		{
+			Engine.Stop (this, methodName);
+		}
+
+		public void StopAllCoroutines ()
+		{
+			Engine.Stop (this, null);
 		}
 
 		/// <summary>
@@ -189,7 +217,7 @@ namespace UnityEngine
 		/// </summary>
 		public void Invoke (string methodName, float time)
 		{
-			StartCoroutine (Call (methodName, time));
+			Engine.Resume (Call (methodName, time), null, null);
 		}
 
 		IEnumerator Call (string methodName, float time)

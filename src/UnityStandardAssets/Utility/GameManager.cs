@@ -287,7 +287,7 @@ namespace UnityStandardAssets.Utility
 			PausePanal.SetActive (true);
 			CheckPause = 1;
 
-			StartCoroutine (DoSlow());
+			StartCoroutine ("DoSlow");
 		}
 		/// <summary>
 		/// After one scaled second, time runs at 2% rather than stopping, so scaled timers still
@@ -303,6 +303,7 @@ namespace UnityStandardAssets.Utility
 		{
 			GamePanal.SetActive (true);
 			PausePanal.SetActive (false);
+			StopCoroutine ("DoSlow");
 			Time.timeScale = 1f;
 		}
 
@@ -332,6 +333,7 @@ namespace UnityStandardAssets.Utility
 			{
 				MenuManager.CheckStage += 1;
 			}
+			StopCoroutine ("DoSlow");
 			// This is reset before Invoke because the delay runs on scaled time. At 0.02 the one
 			// second would take fifty real seconds.
 			Time.timeScale = 1f;
@@ -343,6 +345,7 @@ namespace UnityStandardAssets.Utility
 		public void MainMenu()
 		{
 			// Same order as Next: normal speed comes first so the one-second delay is real time.
+			StopCoroutine ("DoSlow");
 			Time.timeScale = 1f;
 			// The menu opens on car selection after a race.
 			CheckNext = 1;

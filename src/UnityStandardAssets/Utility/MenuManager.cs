@@ -610,10 +610,11 @@ namespace UnityStandardAssets.Utility
 
 			LockButton.SetActive (false);
 
-			UnlockCoins.text = "1200";
+			UnlockCoins.text = "1800";
 
 			CheckCarSelection = 1;
 
+			StopAllCoroutines ();
 			StartCoroutine (ShowSpeed ());
 			StartCoroutine (ShowHandling ());
 			StartCoroutine (ShowBrake ());
@@ -658,6 +659,7 @@ namespace UnityStandardAssets.Utility
 
 			CheckCarSelection = 2;
 
+			StopAllCoroutines ();
 			StartCoroutine (ShowSpeed ());
 			StartCoroutine (ShowHandling ());
 			StartCoroutine (ShowBrake ());
@@ -697,6 +699,7 @@ namespace UnityStandardAssets.Utility
 
 			CheckCarSelection = 3;
 
+			StopAllCoroutines ();
 			StartCoroutine (ShowSpeed ());
 			StartCoroutine (ShowHandling ());
 			StartCoroutine (ShowBrake ());
@@ -735,6 +738,7 @@ namespace UnityStandardAssets.Utility
 
 			CheckCarSelection = 4;
 
+			StopAllCoroutines ();
 			StartCoroutine (ShowSpeed ());
 			StartCoroutine (ShowHandling ());
 			StartCoroutine (ShowBrake ());
@@ -772,6 +776,7 @@ namespace UnityStandardAssets.Utility
 
 			CheckCarSelection = 5;
 
+			StopAllCoroutines ();
 			StartCoroutine (ShowSpeed ());
 			StartCoroutine (ShowHandling ());
 			StartCoroutine (ShowBrake ());
