@@ -80,15 +80,13 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Calls a method of the behaviour by its name, private ones too, when it has one.
+		/// Calls a method of the behaviour by its name, private ones too, when it has one, and
+		/// returns what it returns.
 		/// </summary>
-		internal static void Send (MonoBehaviour behaviour, string methodName)
+		internal static object Send (MonoBehaviour behaviour, string methodName)
 		{
 			MethodInfo method = behaviour.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (method != null)
-			{
-				method.Invoke (behaviour, null);
-			}
+			return method == null ? null : method.Invoke (behaviour, null);
 		}
 
 		/// <summary>
@@ -198,8 +196,7 @@ namespace UnityEngine
 		/// </summary>
 		public void StartCoroutine (string methodName)
 		{
-			IEnumerator routine = (IEnumerator) GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null);
-			Engine.Resume (routine, this, methodName);
+			Engine.Resume ((IEnumerator) Engine.Send (this, methodName), this, methodName);
 		}
 
 		public void StopCoroutine (string methodName)
