@@ -98,7 +98,7 @@ namespace UnityStandardAssets.Utility
 
 			// PlayerPrefs.GetInt returns 0 for a missing key. A first run therefore shows 0 coins,
 			// and every car and stage flag reads as locked.
-			TotalCoins.text = string.Empty + PlayerPrefs.GetInt ("Coins");
+			TotalCoins.text = "" + PlayerPrefs.GetInt ("Coins");
 
 			SpeedLimit.GetComponent <Image> ().fillAmount = 0;
 			HandlingLimit.GetComponent <Image> ().fillAmount = 0;
@@ -359,7 +359,7 @@ namespace UnityStandardAssets.Utility
 			}
 
 			// Refreshed every frame so a purchase in UnloackCar shows at once.
-			TotalCoins.text = string.Empty + PlayerPrefs.GetInt ("Coins");
+			TotalCoins.text = "" + PlayerPrefs.GetInt ("Coins");
 		}
 
 		public void FreeCoins()
